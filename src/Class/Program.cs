@@ -19,7 +19,7 @@ namespace TerminalEmulator
                 string message = "";
                 while (option != "EX")
                 {
-                    option = Screens.PrintMenu(null).ToUpper();
+                    option = Screens.PrintMenu(message).ToUpper();
                     switch (option)
                     {
                         case "CU":
