@@ -19,7 +19,7 @@ namespace TerminalEmulator
         {
             Console.SetCursorPosition(36, 0);
             Console.WriteLine(_title, Color.Green);
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
             var bankNameSetting = Database.SystemData.AsEnumerable().FirstOrDefault(x => x.Field<string>("Key") == "BankName");
             BankName = "Banco Nacional";
             if (bankNameSetting != null && !string.IsNullOrEmpty(bankNameSetting["Value"].ToString()))
@@ -27,8 +27,8 @@ namespace TerminalEmulator
                 BankName = bankNameSetting["Value"].ToString();
             }            
 
-            Console.WriteLine(bankName.ToAscii("                 "), ColorTranslator.FromHtml("#8AFFEF"));
-            Console.WriteLine(bankName.ToAscii("             " + BankName), ColorTranslator.FromHtml("#8AFFEF"));            
+            Console.WriteLine(figlet.ToAscii("                 "), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("             " + BankName), ColorTranslator.FromHtml("#8AFFEF"));            
             Console.WriteLine();
             Console.WriteLine();
             Console.WriteLine();
@@ -74,7 +74,7 @@ namespace TerminalEmulator
         {
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(36, 0);
             Console.WriteLine(_title, Color.Green);
@@ -84,7 +84,7 @@ namespace TerminalEmulator
             Console.WriteLine();
 
 
-            Console.WriteLine(bankName.ToAscii("    MAIN MENU"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    MAIN MENU"), ColorTranslator.FromHtml("#8AFFEF"));
             Console.WriteLine();
             Console.WriteLine("        BANKING APPLICATIONS                SYSTEM APPLICATIONS", Color.GreenYellow);
             Console.WriteLine("        CU - Customers                      AB - About", Color.GreenYellow);
@@ -109,7 +109,7 @@ namespace TerminalEmulator
         {
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(36, 0);
             Console.WriteLine(_title, Color.Green);
@@ -119,7 +119,7 @@ namespace TerminalEmulator
             Console.WriteLine();
 
 
-            Console.WriteLine(bankName.ToAscii("    CUSTOMERS"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    CUSTOMERS"), ColorTranslator.FromHtml("#8AFFEF"));
             Console.WriteLine();            
             Console.WriteLine("        SD - Search by document", Color.GreenYellow);
             Console.WriteLine("        SN - Search by full name", Color.GreenYellow);
@@ -143,7 +143,7 @@ namespace TerminalEmulator
         {
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(36, 0);
             Console.WriteLine(_title, Color.Green);
@@ -151,7 +151,7 @@ namespace TerminalEmulator
             Console.WriteLine("User " + UserName, Color.GreenYellow);
 
             Console.WriteLine();
-            Console.WriteLine(bankName.ToAscii("    CUSTOMERS"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    CUSTOMERS"), ColorTranslator.FromHtml("#8AFFEF"));
             Console.WriteLine();
             Console.WriteLine("        Search by Document", Color.GreenYellow);
             Console.WriteLine("        Customer Document   : _________", Color.GreenYellow);
@@ -178,7 +178,7 @@ namespace TerminalEmulator
         {
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(36, 0);
             Console.WriteLine(_title, Color.Green);
@@ -186,7 +186,7 @@ namespace TerminalEmulator
             Console.WriteLine("User " + UserName, Color.GreenYellow);
 
             Console.WriteLine();
-            Console.WriteLine(bankName.ToAscii("    CUSTOMERS"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    CUSTOMERS"), ColorTranslator.FromHtml("#8AFFEF"));
             Console.WriteLine();
             Console.WriteLine("        Search by Full Name", Color.GreenYellow);
             Console.WriteLine("        Customer Full Name  :  ______________________________", Color.GreenYellow);
@@ -225,7 +225,7 @@ namespace TerminalEmulator
             {
                 Console.Clear();
 
-                Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+                Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
                 Console.SetCursorPosition(36, 0);
                 Console.WriteLine(_title, Color.Green);
@@ -233,7 +233,7 @@ namespace TerminalEmulator
                 Console.WriteLine("User " + UserName, Color.GreenYellow);
 
                 Console.WriteLine();
-                Console.WriteLine(bankName.ToAscii("    CUSTOMERS"), ColorTranslator.FromHtml("#8AFFEF"));
+                Console.WriteLine(figlet.ToAscii("    CUSTOMERS"), ColorTranslator.FromHtml("#8AFFEF"));
 
                 Console.WriteLine();
                 Console.WriteLine("        CUSTOMER:", Color.GreenYellow);
@@ -276,14 +276,14 @@ namespace TerminalEmulator
             {
                 Console.Clear();
 
-                Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+                Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
                 Console.SetCursorPosition(43, 0);
                 Console.WriteLine(_title, Color.Green);
 
                 Console.WriteLine("User " + UserName, Color.GreenYellow);
                 Console.WriteLine();
-                Console.WriteLine(bankName.ToAscii("    CUSTOMERS"), ColorTranslator.FromHtml("#8AFFEF"));
+                Console.WriteLine(figlet.ToAscii("    CUSTOMERS"), ColorTranslator.FromHtml("#8AFFEF"));
                 Console.WriteLine();
                 Console.WriteLine("        CUSTOMER:", Color.GreenYellow);
                 Console.WriteLine("        > Document :      " + customerDocument, Color.GreenYellow);
@@ -312,7 +312,7 @@ namespace TerminalEmulator
         {
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(36, 0);
             Console.WriteLine(_title, Color.Green);
@@ -320,7 +320,7 @@ namespace TerminalEmulator
             Console.WriteLine("User " + UserName, Color.GreenYellow);
 
             Console.WriteLine();
-            Console.WriteLine(bankName.ToAscii("    CUSTOMERS"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    CUSTOMERS"), ColorTranslator.FromHtml("#8AFFEF"));
             Console.WriteLine();
             Console.WriteLine("        Verify Customer Login", Color.GreenYellow);
             Console.WriteLine("        User Name : _________", Color.GreenYellow);
@@ -373,7 +373,7 @@ namespace TerminalEmulator
         {
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(36, 0);
             Console.WriteLine(_title, Color.Green);
@@ -383,7 +383,7 @@ namespace TerminalEmulator
             Console.WriteLine();
 
 
-            Console.WriteLine(bankName.ToAscii("    ACCOUNTS"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    ACCOUNTS"), ColorTranslator.FromHtml("#8AFFEF"));
             Console.WriteLine();
             Console.WriteLine("        SN - Search by contract number", Color.GreenYellow);
             Console.WriteLine("        EX - Exit (to main menu)", Color.GreenYellow);
@@ -404,7 +404,7 @@ namespace TerminalEmulator
         {
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(36, 0);
             Console.WriteLine(_title, Color.Green);
@@ -412,7 +412,7 @@ namespace TerminalEmulator
             Console.WriteLine("User " + UserName, Color.GreenYellow);
 
             Console.WriteLine();
-            Console.WriteLine(bankName.ToAscii("    ACCOUNTS"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    ACCOUNTS"), ColorTranslator.FromHtml("#8AFFEF"));
             Console.WriteLine();
             Console.WriteLine("        Search by Account Number", Color.GreenYellow);
             Console.WriteLine("        Account Number : ____ ____ __ _____", Color.GreenYellow);
@@ -444,7 +444,7 @@ namespace TerminalEmulator
             {
                 Console.Clear();
 
-                Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+                Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
                 Console.SetCursorPosition(36, 0);
                 Console.WriteLine(_title, Color.Green);
@@ -452,7 +452,7 @@ namespace TerminalEmulator
                 Console.WriteLine("User " + UserName, Color.GreenYellow);
 
                 Console.WriteLine();
-                Console.WriteLine(bankName.ToAscii("    ACCOUNTS"), ColorTranslator.FromHtml("#8AFFEF"));
+                Console.WriteLine(figlet.ToAscii("    ACCOUNTS"), ColorTranslator.FromHtml("#8AFFEF"));
 
                 Console.WriteLine();
                 Console.WriteLine("        ACCOUNT:", Color.GreenYellow);
@@ -477,14 +477,14 @@ namespace TerminalEmulator
             {
                 Console.Clear();
 
-                Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+                Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
                 Console.SetCursorPosition(43, 0);
                 Console.WriteLine(_title, Color.Green);
 
                 Console.WriteLine("User " + UserName, Color.GreenYellow);
                 Console.WriteLine();
-                Console.WriteLine(bankName.ToAscii("    CUSTOMERS"), ColorTranslator.FromHtml("#8AFFEF"));
+                Console.WriteLine(figlet.ToAscii("    CUSTOMERS"), ColorTranslator.FromHtml("#8AFFEF"));
                 Console.WriteLine();
                 Console.WriteLine("        ACCOUNT:", Color.GreenYellow);
                 Console.WriteLine("        > Account Number :      " + accountNumber, Color.GreenYellow);
@@ -513,7 +513,7 @@ namespace TerminalEmulator
         {
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(43, 0);
             Console.WriteLine("Mainframe - Banking System - Jordan Blake", Color.Green);
@@ -523,7 +523,7 @@ namespace TerminalEmulator
             Console.WriteLine();
 
 
-            Console.WriteLine(bankName.ToAscii("    LOANS"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    LOANS"), ColorTranslator.FromHtml("#8AFFEF"));
             Console.WriteLine();
             Console.WriteLine("        SN - Search by Loan or Mortgage Number", Color.GreenYellow);
             Console.WriteLine("        MD - Mortgage Deferral Approval", Color.GreenYellow);
@@ -546,7 +546,7 @@ namespace TerminalEmulator
         {
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(36, 0);
             Console.WriteLine(_title, Color.Green);
@@ -554,7 +554,7 @@ namespace TerminalEmulator
             Console.WriteLine("User " + UserName, Color.GreenYellow);
 
             Console.WriteLine();
-            Console.WriteLine(bankName.ToAscii("    LOANS MORTGAGES"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    LOANS MORTGAGES"), ColorTranslator.FromHtml("#8AFFEF"));
             Console.WriteLine();
             Console.WriteLine("        Search by Loan or Mortgage Number", Color.GreenYellow);
             Console.WriteLine("        Loan or Mortgage Number : ____ ____ __ _____", Color.GreenYellow);
@@ -568,11 +568,11 @@ namespace TerminalEmulator
 
             Console.SetCursorPosition(0, 0);
             Console.SetCursorPosition(34, 12);
-            string loanOrMortgagaeNumber = Console.ReadLine();
+            string loanOrMortgageNumber = Console.ReadLine();
 
 
             Misc.ProgressBar("        Searching account", 10, Color.Green);
-            FoundLoanMortgage(loanOrMortgagaeNumber);
+            FoundLoanMortgage(loanOrMortgageNumber);
 
             return "";
         }
@@ -586,7 +586,7 @@ namespace TerminalEmulator
             {
                 Console.Clear();
 
-                Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+                Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
                 Console.SetCursorPosition(36, 0);
                 Console.WriteLine(_title, Color.Green);
@@ -594,7 +594,7 @@ namespace TerminalEmulator
                 Console.WriteLine("User " + UserName, Color.GreenYellow);
 
                 Console.WriteLine();
-                Console.WriteLine(bankName.ToAscii("    LOANS MORTGAGES"), ColorTranslator.FromHtml("#8AFFEF"));
+                Console.WriteLine(figlet.ToAscii("    LOANS MORTGAGES"), ColorTranslator.FromHtml("#8AFFEF"));
 
                 Console.WriteLine();
                 Console.WriteLine("        " + product["ProductType"]?.ToString() + ":", Color.GreenYellow);
@@ -620,14 +620,14 @@ namespace TerminalEmulator
             {
                 Console.Clear();
 
-                Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+                Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
                 Console.SetCursorPosition(43, 0);
                 Console.WriteLine(_title, Color.Green);
 
                 Console.WriteLine("User " + UserName, Color.GreenYellow);
                 Console.WriteLine();
-                Console.WriteLine(bankName.ToAscii("    LOANS MORTGAGES"), ColorTranslator.FromHtml("#8AFFEF"));
+                Console.WriteLine(figlet.ToAscii("    LOANS MORTGAGES"), ColorTranslator.FromHtml("#8AFFEF"));
                 Console.WriteLine();
                 Console.WriteLine("        LOAN:", Color.GreenYellow);
                 Console.WriteLine("        > Loan/Mortgage Number :      " + loanOrMortgageNumber, Color.GreenYellow);
@@ -656,14 +656,14 @@ namespace TerminalEmulator
         {
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(43, 0);
             Console.WriteLine("Mainframe - Banking System", Color.Green);
             Console.WriteLine("User " + UserName, Color.GreenYellow);
 
             Console.WriteLine();
-            Console.WriteLine(bankName.ToAscii("    DEFERRALS"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    DEFERRALS"), ColorTranslator.FromHtml("#8AFFEF"));
             Console.WriteLine();
             Console.WriteLine("        Loan to approve deferral:", Color.GreenYellow);
             Console.WriteLine("        Loan Number   :  ____ ____ __ _________", Color.GreenYellow);
@@ -715,14 +715,14 @@ namespace TerminalEmulator
         {
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(43, 0);
             Console.WriteLine("Mainframe - Banking System", Color.Green);
             Console.WriteLine("User " + UserName, Color.GreenYellow);
 
             Console.WriteLine();
-            Console.WriteLine(bankName.ToAscii("    DEFERRALS"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    DEFERRALS"), ColorTranslator.FromHtml("#8AFFEF"));
             Console.WriteLine();
             Console.WriteLine("        Mortgage to approve deferral:", Color.GreenYellow);
             Console.WriteLine("        Mortgage Number:  ____ ____ __ _________", Color.GreenYellow);
@@ -774,7 +774,7 @@ namespace TerminalEmulator
         {
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(43, 0);
             Console.WriteLine("Mainframe - Banking System - Jordan Blake", Color.Green);
@@ -784,8 +784,8 @@ namespace TerminalEmulator
             Console.WriteLine();
 
 
-            Console.WriteLine(bankName.ToAscii("    RISK ADVISOR"), ColorTranslator.FromHtml("#8AFFEF"));
-            Console.WriteLine(bankName.ToAscii("    CENTRAL BANK"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    RISK ADVISOR"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    CENTRAL BANK"), ColorTranslator.FromHtml("#8AFFEF"));
             Console.WriteLine();
             Console.WriteLine("        SD - Search by Document", Color.GreenYellow);
             Console.WriteLine("        EX - Exit (to main menu)", Color.GreenYellow);
@@ -807,7 +807,7 @@ namespace TerminalEmulator
         {
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(43, 0);
             Console.WriteLine("Mainframe - Banking System - Jordan Blake", Color.Green);
@@ -815,7 +815,7 @@ namespace TerminalEmulator
             Console.WriteLine("User " + UserName, Color.GreenYellow);
 
             Console.WriteLine();
-            Console.WriteLine(bankName.ToAscii("    RISK ADVISOR"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    RISK ADVISOR"), ColorTranslator.FromHtml("#8AFFEF"));
             Console.WriteLine();
             Console.WriteLine("        Search by Document", Color.GreenYellow);
             Console.WriteLine("        Customer Document :   _________", Color.GreenYellow);
@@ -843,14 +843,14 @@ namespace TerminalEmulator
 
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(43, 0);
             Console.WriteLine("Mainframe - Banking System", Color.Green);
             Console.WriteLine("User " + UserName, Color.GreenYellow);
 
             Console.WriteLine();
-            Console.WriteLine(bankName.ToAscii("    RISK ADVISOR"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    RISK ADVISOR"), ColorTranslator.FromHtml("#8AFFEF"));
 
 
             Console.WriteLine();
@@ -888,7 +888,7 @@ namespace TerminalEmulator
         {
             Console.Clear();
 
-            Colorful.Figlet bankName = new Figlet(FigletFont.Load("rectangles.flf"));
+            Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(36, 0);
             Console.WriteLine(_title, Color.Green);
@@ -898,7 +898,7 @@ namespace TerminalEmulator
             Console.WriteLine();
 
 
-            Console.WriteLine(bankName.ToAscii("    ABOUT"), ColorTranslator.FromHtml("#8AFFEF"));
+            Console.WriteLine(figlet.ToAscii("    ABOUT"), ColorTranslator.FromHtml("#8AFFEF"));
             Console.WriteLine();
             Console.WriteLine("        MAINFRAME TERMINAL EMULATOR", Color.GreenYellow);
             Console.WriteLine();
