@@ -516,7 +516,7 @@ namespace TerminalEmulator
             Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(43, 0);
-            Console.WriteLine("Mainframe - Banking System - Jordan Blake", Color.Green);
+            Console.WriteLine(_title, Color.Green);
 
             string userMessage = "User " + UserName + " - Option: __";
             Console.WriteLine(userMessage, Color.GreenYellow);
@@ -777,7 +777,7 @@ namespace TerminalEmulator
             Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(43, 0);
-            Console.WriteLine("Mainframe - Banking System - Jordan Blake", Color.Green);
+            Console.WriteLine(_title, Color.Green);
 
             string userMessage = "User " + UserName + " - Option: __";
             Console.WriteLine(userMessage, Color.GreenYellow);
@@ -810,7 +810,7 @@ namespace TerminalEmulator
             Colorful.Figlet figlet = new Figlet(FigletFont.Load("rectangles.flf"));
 
             Console.SetCursorPosition(43, 0);
-            Console.WriteLine("Mainframe - Banking System - Jordan Blake", Color.Green);
+            Console.WriteLine(_title, Color.Green);
 
             Console.WriteLine("User " + UserName, Color.GreenYellow);
 
